@@ -40,9 +40,9 @@ namespace Parallax
             foreach (var layer in parallaxLayers)
             {
                 var originPosition = layer.layerContent.transform.position;
-                var scrollRare = layer.scrollRate;
-                var moveX = delta.x * scrollRare.x;
-                var moveY = delta.y * scrollRare.y;
+                var scrollRate = layer.scrollRate;
+                var moveX = delta.x * scrollRate.x;
+                var moveY = delta.y * scrollRate.y;
                 var layerDelta = new Vector3(moveX, moveY, 0f);
 
                 // Apply the change to the content's position
